@@ -16,6 +16,8 @@ namespace AxiWebPDFEditorLib
     {
         private byte[] data;
         private PdfDocument document;
+        private bool scrollBarVisible = true;
+        private bool mulDocTabClose = true;
 
         public AxHost.State OcxState { get; set; }
         public bool TitleBarVisible { get; set; } = true;
@@ -25,8 +27,6 @@ namespace AxiWebPDFEditorLib
         public bool CloseButtonVisible { get; set; } = true;
         public bool FullScreenButtonVisible { get; set; } = true;
         public bool SidebarVisible { get; set; } = true;
-        private bool scrollBarVisible = true;
-        private bool mulDocTabClose = true;
 
         public void BeginInit() { }
         public void EndInit() { }
