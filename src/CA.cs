@@ -47,8 +47,10 @@ namespace DORSATIX
                 // so renaming the namespace breaks the lookup.
                 Type t = MethodBase.GetCurrentMethod().DeclaringType;
                 using (System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("{0}.{1}", t.Namespace, "ca.bmp")))
+                using (Image source = Image.FromStream(stream))
                 {
-                    img = Image.FromStream(stream);
+                    // A copy owns its pixels, so it stays usable once the stream is closed.
+                    img = new Bitmap(source);
                 }
                 return img;
             }
