@@ -110,8 +110,7 @@ namespace DORSATIX
 
         public Dictionary<string, string> GetSignInfo(int index)
         {
-            Dictionary<string, string> brd = new Dictionary<string, string>();
-            return brd;
+            return new Dictionary<string, string>();
         }
 
         public string GetSignList()
