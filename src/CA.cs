@@ -42,7 +42,6 @@ namespace DORSATIX
         {
             get
             {
-                Image img = null;
                 // The resource name is the namespace plus the file name, e.g. "DORSATIX.ca.bmp",
                 // so renaming the namespace breaks the lookup.
                 Type t = MethodBase.GetCurrentMethod().DeclaringType;
@@ -50,9 +49,8 @@ namespace DORSATIX
                 using (Image source = Image.FromStream(stream))
                 {
                     // A copy owns its pixels, so it stays usable once the stream is closed.
-                    img = new Bitmap(source);
+                    return new Bitmap(source);
                 }
-                return img;
             }
         }
 
